@@ -221,6 +221,9 @@ namespace Dalsavan.RFID.Demo.Controls
 			this.loadFirstMenu = true;
 			this.highlightColor = Color.Salmon;
 			this.defaultColor = Color.Silver;
+			// Under Mono a control that the shown background picture covers gets no paint of its
+			// own, so each paint of the picture asks for one.
+			this.iconCollection_BckGrnd.Paint += new PaintEventHandler(this.iconCollection_BckGrnd_Paint);
 		}
 
 		/// <summary>
@@ -328,7 +331,8 @@ namespace Dalsavan.RFID.Demo.Controls
 			set
 			{
 				// The getter reads only icon1, so this relies on all five slots being given the
-				// same colour here.
+				// same colour here. setBkColor colours the selected slot from highlightColor.
+				this.highlightColor = value;
 				icon1.HiglightColor = value;
 				icon2.HiglightColor = value;
 				icon3.HiglightColor = value;
@@ -376,6 +380,7 @@ namespace Dalsavan.RFID.Demo.Controls
 			set
 			{
 				this.iconCollection_BckGrnd.Image = value;
+				this.iconCollection_BckGrnd.Visible = value != null;
 			}
 		}
 
@@ -737,6 +742,11 @@ namespace Dalsavan.RFID.Demo.Controls
 		#endregion
 
 		#region Private events
+		private void iconCollection_BckGrnd_Paint(object sender, PaintEventArgs e)
+		{
+			this.Invalidate();
+		}
+
 		/// <summary>
 		/// Not wired to any event here. It casts the element, so anything other than a
 		/// PageDescription throws.

@@ -209,6 +209,16 @@ namespace Dalsavan.RFID.Demo.Controls
         }
 
         /// <summary>
+        /// The cards and the strip cover this control's whole surface, and under Mono a covered
+        /// control gets no first paint, so the first paint is asked for here.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            this.Invalidate();
+        }
+
+        /// <summary>
         /// When the collection is empty, the visible card is blanked and the strip is reset on
         /// every paint. Otherwise the first entry is loaded once, and the strip is docked according
         /// to IconCollectionDockedDown. That property is read only on the first paint, so changing
