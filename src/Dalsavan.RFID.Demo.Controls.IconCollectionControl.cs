@@ -78,7 +78,8 @@ namespace Dalsavan.RFID.Demo.Controls
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IconCollectionControl));
-			this.timer1 = new System.Windows.Forms.Timer();
+			this.components = new System.ComponentModel.Container();
+			this.timer1 = new System.Windows.Forms.Timer(this.components);
 			this.arrowRight = new System.Windows.Forms.PictureBox();
 			this.arrowLeft = new System.Windows.Forms.PictureBox();
 			this.iconCollection_BckGrnd = new System.Windows.Forms.PictureBox();

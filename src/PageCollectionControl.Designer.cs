@@ -29,7 +29,8 @@ namespace Dalsavan.RFID.Demo.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PageCollectionControl));
-            this.timer1 = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.menuPage1 = new PageDisplayer();
             this.menuPage2 = new PageDisplayer();
             this.iconContainer1 = new IconCollectionControl();

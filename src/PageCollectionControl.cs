@@ -265,9 +265,9 @@ namespace Dalsavan.RFID.Demo.Controls
                     {
                         this.iconContainer1.Dock = DockStyle.Bottom;
                         // When the strip is docked at the bottom, the card is moved to the
-                        // control's own Y. That value is the control's position in its parent, not
-                        // 0.
-                        this.menuPage1.Location = new Point(0, this.Location.Y);
+                        // control's top, and its shadow point with it.
+                        this.menuPage1.Location = new Point(0, 0);
+                        p_mp1 = this.menuPage1.Location;
                     }
                     firstTime = false;
                 }
@@ -282,11 +282,8 @@ namespace Dalsavan.RFID.Demo.Controls
 
         /// <summary>
         /// Each tick moves both cards by translation_step pixels in the same direction, and the
-        /// slide stops only when the incoming card's X equals exactly 0. The incoming card starts
-        /// at plus or minus the screen working-area width, so that width must be a multiple of
-        /// translation_step. For example, 240 = 3 × 80 stops after three ticks. A width that is not
-        /// a multiple, such as 320 with a step of 80 landing at 0, works, but 300 would step past 0
-        /// and the timer would never stop.
+        /// slide stops only when the incoming card's X equals exactly 0. placePageDisplayer parks
+        /// the incoming card a whole number of translation_steps away, so it always lands on 0.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -404,27 +401,30 @@ namespace Dalsavan.RFID.Demo.Controls
 
         /// <summary>
         /// Parks the card that is not showing just off screen, on the side it will slide in from.
-        /// With rightToLeft it parks at +width, otherwise at -width. Its Y is set just below the
-        /// icon strip, or at the control's own Y when the strip is docked at the bottom. The shadow
+        /// With rightToLeft it parks at +width, otherwise at -width, where width is the screen
+        /// working-area width rounded up to a multiple of translation_step. Its Y is set just below
+        /// the icon strip, or at 0 when the strip is docked at the bottom. The shadow
         /// point for that card is updated to match, because timer1_Tick moves from the shadow
         /// point, not from Location.
         /// </summary>
         private void placePageDisplayer()
         {
+            int parkDistance = (Screen.PrimaryScreen.WorkingArea.Width + translation_step - 1)
+                / translation_step * translation_step;
             if (!iconCollection_DockedDown)
             {
                 if (rightToLeft)
                 {
                     if (menuPage_current == 1)
                     {
-                        this.menuPage2.Location = new Point(Screen.PrimaryScreen.WorkingArea.Width,
+                        this.menuPage2.Location = new Point(parkDistance,
                             this.iconContainer1.Location.Y + this.iconContainer1.Size.Height);
                         p_mp2 = this.menuPage2.Location;
                     }
                     else
                         if (menuPage_current == 2)
                         {
-                            this.menuPage1.Location = new Point(Screen.PrimaryScreen.WorkingArea.Width,
+                            this.menuPage1.Location = new Point(parkDistance,
                                             this.iconContainer1.Location.Y + this.iconContainer1.Size.Height);
                             p_mp1 = this.menuPage1.Location;
                         }
@@ -438,14 +438,14 @@ namespace Dalsavan.RFID.Demo.Controls
                 {
                     if (menuPage_current == 1)
                     {
-                        this.menuPage2.Location = new Point(-Screen.PrimaryScreen.WorkingArea.Width,
+                        this.menuPage2.Location = new Point(-parkDistance,
                             this.iconContainer1.Location.Y + this.iconContainer1.Size.Height);
                         p_mp2 = this.menuPage2.Location;
                     }
                 else
                         if (menuPage_current == 2)
                         {
-                            this.menuPage1.Location = new Point(-Screen.PrimaryScreen.WorkingArea.Width,
+                            this.menuPage1.Location = new Point(-parkDistance,
                                             this.iconContainer1.Location.Y + this.iconContainer1.Size.Height);
                             p_mp1 = this.menuPage1.Location;
                         }
@@ -461,13 +461,13 @@ namespace Dalsavan.RFID.Demo.Controls
                 {
                     if (menuPage_current == 1)
                     {
-                        this.menuPage2.Location = new Point(Screen.PrimaryScreen.WorkingArea.Width, base.Location.Y);
+                        this.menuPage2.Location = new Point(parkDistance, 0);
                         p_mp2 = this.menuPage2.Location;
                     }
                     else
                         if (menuPage_current == 2)
                         {
-                            this.menuPage1.Location = new Point(Screen.PrimaryScreen.WorkingArea.Width, base.Location.Y);
+                            this.menuPage1.Location = new Point(parkDistance, 0);
                             p_mp1 = this.menuPage1.Location;
                         }
                         else
@@ -479,13 +479,13 @@ namespace Dalsavan.RFID.Demo.Controls
                 {
                     if (menuPage_current == 1)
                     {
-                        this.menuPage2.Location = new Point(-Screen.PrimaryScreen.WorkingArea.Width, base.Location.Y);
+                        this.menuPage2.Location = new Point(-parkDistance, 0);
                         p_mp2 = this.menuPage2.Location;
                     }
                     else
                         if (menuPage_current == 2)
                         {
-                            this.menuPage1.Location = new Point(-Screen.PrimaryScreen.WorkingArea.Width, base.Location.Y);
+                            this.menuPage1.Location = new Point(-parkDistance, 0);
                             p_mp1 = this.menuPage1.Location;
                         }
                         else

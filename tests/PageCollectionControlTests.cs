@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -116,9 +117,40 @@ namespace Dalsavan.RFID.Demo.Controls.Tests
         {
             PageCollectionControl pages = Ui.Pages(7);
             pages.IconCollectionDockedDown = true;
+            pages.Location = new Point(0, 30);
             using (Ui.Show(pages))
             {
                 Assert.Equal(DockStyle.Bottom, Ui.Part<IconCollectionControl>(pages, "iconContainer1").Dock);
+                // The card stands at the control's top, before and after a slide.
+                Assert.Equal(0, Ui.Card(pages).Top);
+                Ui.Click(Ui.Part<IconControl>(pages, "icon2"));
+                Assert.Equal("Feature 2", Ui.CardTitle(pages, "Feature 2"));
+                Ui.Click(Ui.Part<IconControl>(pages, "icon1"));
+                Assert.Equal("Feature 1", Ui.CardTitle(pages, "Feature 1"));
+                Assert.Equal(0, Ui.Card(pages).Top);
+            }
+        }
+
+        [Fact]
+        public void SlideEndsOnScreenWhoseWidthIsNotAMultipleOfTheStep()
+        {
+            FieldInfo workArea = typeof(Screen).GetField("workarea", BindingFlags.NonPublic | BindingFlags.Instance);
+            Rectangle real = Screen.PrimaryScreen.WorkingArea;
+            workArea.SetValue(Screen.PrimaryScreen, new Rectangle(0, 0, 810, real.Height));
+            try
+            {
+                PageCollectionControl pages = Ui.Pages(7);
+                using (Ui.Show(pages))
+                {
+                    Ui.Click(Ui.Part<IconControl>(pages, "icon2"));
+                    Assert.Equal("Feature 2", Ui.CardTitle(pages, "Feature 2"));
+                    Ui.Click(Ui.Part<IconControl>(pages, "icon1"));
+                    Assert.Equal("Feature 1", Ui.CardTitle(pages, "Feature 1"));
+                }
+            }
+            finally
+            {
+                workArea.SetValue(Screen.PrimaryScreen, real);
             }
         }
 
