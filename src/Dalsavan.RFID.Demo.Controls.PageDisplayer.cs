@@ -238,8 +238,8 @@ namespace Dalsavan.RFID.Demo.Controls
 		public delegate void PageDisplayerMouseDownHandler(object sender, MouseEventArgs e);
 		public delegate void pageDisplayerDoubleTapHandler(object sender, PDispCustomEvent e);
 
-		public event PageDisplayerMouseUpHandler PageDisplayerMouseDown;
-		public event PageDisplayerMouseDownHandler PageDisplayerMouseUp;
+		public event PageDisplayerMouseDownHandler PageDisplayerMouseDown;
+		public event PageDisplayerMouseUpHandler PageDisplayerMouseUp;
 		public event pageDisplayerDoubleTapHandler PageDisplayerDoubleTap;
 		#endregion
 

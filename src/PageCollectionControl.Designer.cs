@@ -57,8 +57,8 @@ namespace Dalsavan.RFID.Demo.Controls
             this.menuPage1.Page_BackColor = System.Drawing.Color.Silver;
             this.menuPage1.Size = new System.Drawing.Size(236, 115);
             this.menuPage1.TabIndex = 11;
-            this.menuPage1.PageDisplayerMouseUp += new PageDisplayer.PageDisplayerMouseDownHandler(this.menuPage1_PageDisplayerMouseUp);
-            this.menuPage1.PageDisplayerMouseDown += new PageDisplayer.PageDisplayerMouseUpHandler(this.menuPage1_MenuPageMouseDown);
+            this.menuPage1.PageDisplayerMouseUp += new PageDisplayer.PageDisplayerMouseUpHandler(this.menuPage1_PageDisplayerMouseUp);
+            this.menuPage1.PageDisplayerMouseDown += new PageDisplayer.PageDisplayerMouseDownHandler(this.menuPage1_MenuPageMouseDown);
             this.menuPage1.PageDisplayerDoubleTap += new PageDisplayer.pageDisplayerDoubleTapHandler(this.menuPage1_PageDisplayerDoubleTap);
             // 
             // menuPage2
@@ -78,8 +78,8 @@ namespace Dalsavan.RFID.Demo.Controls
             this.menuPage2.Page_BackColor = System.Drawing.Color.White;
             this.menuPage2.Size = new System.Drawing.Size(240, 120);
             this.menuPage2.TabIndex = 10;
-            this.menuPage2.PageDisplayerMouseUp += new PageDisplayer.PageDisplayerMouseDownHandler(this.menuPage2_PageDisplayerMouseUp);
-            this.menuPage2.PageDisplayerMouseDown += new PageDisplayer.PageDisplayerMouseUpHandler(this.menuPage2_PageDisplayerMouseDown);
+            this.menuPage2.PageDisplayerMouseUp += new PageDisplayer.PageDisplayerMouseUpHandler(this.menuPage2_PageDisplayerMouseUp);
+            this.menuPage2.PageDisplayerMouseDown += new PageDisplayer.PageDisplayerMouseDownHandler(this.menuPage2_PageDisplayerMouseDown);
             this.menuPage2.PageDisplayerDoubleTap += new PageDisplayer.pageDisplayerDoubleTapHandler(this.menuPage2_PageDisplayerDoubleTap);
             // 
             // iconContainer1
