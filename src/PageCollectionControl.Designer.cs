@@ -58,7 +58,7 @@ namespace Dalsavan.RFID.Demo.Controls
             this.menuPage1.Size = new System.Drawing.Size(236, 115);
             this.menuPage1.TabIndex = 11;
             this.menuPage1.PageDisplayerMouseUp += new PageDisplayer.PageDisplayerMouseUpHandler(this.menuPage1_PageDisplayerMouseUp);
-            this.menuPage1.PageDisplayerMouseDown += new PageDisplayer.PageDisplayerMouseDownHandler(this.menuPage1_MenuPageMouseDown);
+            this.menuPage1.PageDisplayerMouseDown += new PageDisplayer.PageDisplayerMouseDownHandler(this.menuPage1_PageDisplayerMouseDown);
             this.menuPage1.PageDisplayerDoubleTap += new PageDisplayer.pageDisplayerDoubleTapHandler(this.menuPage1_PageDisplayerDoubleTap);
             // 
             // menuPage2

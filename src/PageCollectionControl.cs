@@ -496,7 +496,7 @@ namespace Dalsavan.RFID.Demo.Controls
             }
            
         }
-        private void menuPage1_MenuPageMouseDown(object sender, MouseEventArgs e)
+        private void menuPage1_PageDisplayerMouseDown(object sender, MouseEventArgs e)
         {
             this.mouseDownCoord.X = e.X;
             this.mouseDownCoord.Y = e.Y;
