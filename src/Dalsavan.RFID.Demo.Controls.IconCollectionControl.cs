@@ -237,9 +237,8 @@ namespace Dalsavan.RFID.Demo.Controls
 		{
 			for (int idx = 1; idx <= this.pageDesc_Collection.Count;idx++)
 			{
-				// The remainder is kept as a float but only compared with 0 and cast back to int.
-				float i = (float)idx%5;
-				int j =( (idx) / 5) ;
+				int i = idx % 5;
+				int j = idx / 5;
 				
 				// A remainder of 0 means the last slot of page idx/5, not the first slot of the
 				// next page.
@@ -250,7 +249,7 @@ namespace Dalsavan.RFID.Demo.Controls
 				}
 				else
 				{
-					this.pageDesc_Collection[idx-1].Icon_IndexInPage = (int)i;
+					this.pageDesc_Collection[idx-1].Icon_IndexInPage = i;
 					this.pageDesc_Collection[idx-1].Icon_PageNumber = j + 1;
 				}
 			}
@@ -601,11 +600,11 @@ namespace Dalsavan.RFID.Demo.Controls
 		
 		public void resetAllIconBckColor()
 		{
-			this.icon1.BackColor = (Color)defaultColor;
-			this.icon2.BackColor = (Color)defaultColor;
-			this.icon3.BackColor = (Color)defaultColor;
-			this.icon4.BackColor = (Color)defaultColor;
-			this.icon5.BackColor = (Color)defaultColor;
+			this.icon1.BackColor = defaultColor;
+			this.icon2.BackColor = defaultColor;
+			this.icon3.BackColor = defaultColor;
+			this.icon4.BackColor = defaultColor;
+			this.icon5.BackColor = defaultColor;
 		}
 
 		/// <summary>
