@@ -44,7 +44,7 @@ namespace Dalsavan.RFID.Demo.Controls
             // iconIndex_current is 1-based within the strip page and starts at 1, matching
             // menuPage1 showing entry 0. menuPage_current is 1 or 2 and tells which card is on
             // screen.
-            iconIndex_next = iconIndex_current = 0;
+            iconIndex_next = 0;
             iconIndex_current = 1;
 
             translation_step = 80;
