@@ -661,7 +661,7 @@ namespace Dalsavan.RFID.Demo.Controls
                     iconIndex_current = iconIndex_next;
                 }
         }       
-        //Raise the ArrowOrIconClikEvent
+        //Raise the ArrowOrIconClick event
         protected virtual void OnArrowOrIconClick(CustomEvent e)
         {
             if (ArrowOrIconClick != null)
